@@ -1,0 +1,10 @@
+namespace Butler2.Enums
+{
+    /// <summary>
+    /// The vibe mode of a STAR pager; the number is the device line's mode column.
+    /// </summary>
+    public enum PagerVibeMode
+    {
+        VIBE1 = 0
+    }
+}
