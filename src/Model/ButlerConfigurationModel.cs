@@ -282,8 +282,8 @@ namespace Butler2.Model
             this.Cpu = "CPU647";
             this.Uid = 0;
             this.Beep = 0;
-            this.Secpgr = "SECPGR,0,99";
-            this.CancelMessage = "CNCLMSG,0,no message";
+            this.Secpgr = "0,99";
+            this.CancelMessage = "0,no message";
             this.GPENEnabled = false;
         }
 

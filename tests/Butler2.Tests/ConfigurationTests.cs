@@ -44,7 +44,7 @@ namespace Butler2.Tests
             var result = Loaded(exin).ToCmdString();
 
             Assert.Equal(26, result.Length);
-            foreach (var slot in new[] { 0, 2, 4, 5, 6, 7, 8, 9, 10, 11, 13, 14, 15, 16, 22, 25 })
+            foreach (var slot in new[] { 0, 2, 4, 5, 6, 7, 8, 9, 10, 11, 13, 14, 15, 16, 22, 23, 24, 25 })
             {
                 Assert.Equal(lines[slot], result[slot]);
             }
