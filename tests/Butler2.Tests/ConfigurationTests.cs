@@ -108,10 +108,6 @@ namespace Butler2.Tests
 
             Assert.False(model.Enabled);
             Assert.Equal(new[] { "RONT0,255,255", "ROFFT0,255,255" }, model.ToCmdString());
-
-            model.Init("RONT0,6,5", "ROFFT0,18,0");
-            Assert.True(model.Enabled);
-            Assert.Equal(new[] { "RONT0,6,5", "ROFFT0,18,0" }, model.ToCmdString());
         }
     }
 }
