@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -50,11 +51,7 @@ namespace Butler2.Example
                 return 1;
             }
 
-            foreach (var line in model.PrepareWriteCmd())
-            {
-                Console.WriteLine(line.TrimEnd('\n', '\r'));
-            }
-
+            PrintCommands(model.PrepareWriteCmd());
             foreach (var line in model.ToCmdString())
             {
                 Console.WriteLine(line);
@@ -74,14 +71,20 @@ namespace Butler2.Example
             tabControl.TabPages.Add(tabPage);
             var form = new Form { Text = "Butler2", ClientSize = new System.Drawing.Size(680, 520) };
             form.Controls.Add(tabControl);
-            form.FormClosed += (sender, e) =>
-            {
-                foreach (var line in pagers.PrepareWriteCmd(tabPage.ToString()))
-                {
-                    Console.WriteLine(line.TrimEnd('\n', '\r'));
-                }
-            };
+            form.FormClosed += (sender, e) => PrintCommands(pagers.PrepareWriteCmd(tabPage.ToString()));
             Application.Run(form);
+        }
+
+        /// <summary>
+        /// Prints each command line without its "\n\r" ending.
+        /// </summary>
+        /// <param name="commands">The command lines.</param>
+        private static void PrintCommands(IEnumerable<string> commands)
+        {
+            foreach (var line in commands)
+            {
+                Console.WriteLine(line.TrimEnd('\n', '\r'));
+            }
         }
     }
 }
