@@ -5,6 +5,8 @@ namespace Butler2.Enums
     /// </summary>
     public enum PagerFlashMode
     {
-        OneSec = 0
+        OneSec = 0,
+        TwoSec = 1,
+        ThreeSec = 2
     }
 }

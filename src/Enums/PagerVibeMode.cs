@@ -5,6 +5,8 @@ namespace Butler2.Enums
     /// </summary>
     public enum PagerVibeMode
     {
-        VIBE1 = 0
+        VIBE1 = 0,
+        VIBE2 = 1,
+        VIBE3 = 2
     }
 }

@@ -18,12 +18,13 @@ namespace Butler2.Tests
         [Fact]
         public void XmlOfALoadedConfigurationHoldsItsValues()
         {
-            var xml = ModelToXmlConverter.GetXMLFromObject(ConfigurationTests.Loaded());
+            var xml = ModelToXmlConverter.GetXMLFromObject(ConfigurationTests.Loaded("EXIN,1,3,0,12,1,2"));
 
             Assert.Contains("<SerialNo>12345</SerialNo>", xml);
             Assert.Contains("<SystemId>3</SystemId>", xml);
             Assert.Contains("<Identitifier>EXIN</Identitifier>", xml);
             Assert.Contains("<PagerMessage>Low battery</PagerMessage>", xml);
+            Assert.Contains("<PagerVibeMode>VIBE3</PagerVibeMode>", xml);
         }
 
         [Fact]
