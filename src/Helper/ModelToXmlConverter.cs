@@ -33,10 +33,8 @@ namespace Butler2.Helper
             }
             catch (Exception ex)
             {
-                // Only the inner exception is kept, which may be null when the serializer throws
-                // directly.
-                log.Error("Exception occured during Model-Xml COnversion", ex.InnerException);
-                throw new System.Exception("Exception", ex.InnerException);
+                log.Error("Exception occured during Model-Xml COnversion", ex);
+                throw new System.Exception("Exception", ex);
             }
             finally
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Butler2.Exceptions;
 
 namespace Butler2.Model
@@ -291,8 +292,8 @@ namespace Butler2.Model
             }
             else
             {
-                string[] TimeValueOn = this.AutoOn.ToString("HH:mm").Split(':');
-                string[] TimeValueOff = this.AutoOff.ToString("HH:mm").Split(':');
+                string[] TimeValueOn = this.AutoOn.ToString("HH:mm", CultureInfo.InvariantCulture).Split(':');
+                string[] TimeValueOff = this.AutoOff.ToString("HH:mm", CultureInfo.InvariantCulture).Split(':');
                 // The numbers are converted back to int, so leading zeros are dropped. For
                 // example, 07:05 gives "RONT0,7,5".
                 result[0] = string.Format("{0},{1},{2}", this.OnIdentifier, Convert.ToInt32(TimeValueOn[0]), Convert.ToInt32(TimeValueOn[1]));

@@ -96,7 +96,7 @@ namespace Butler2.Model
             groupPagerNo = (groupPagerNo == 0) ? 99 : groupPagerNo;
             groupCmd[0] = string.Format("{0},{1},{2}", "GNPROG", GroupIndex, GroupName);
             groupCmd[1] = string.Format("{0},{1},{2}", "GPROG", GroupIndex, GroupPagerNo);
-			log.Info(string.Format("CMD: Group Paging model values are :- {0}", groupCmd));
+			log.Info(string.Format("CMD: Group Paging model values are :- {0}", string.Join("\n", groupCmd)));
 			return groupCmd;
 		}
 
@@ -112,7 +112,7 @@ namespace Butler2.Model
 				string[] groupCmds = this.ToCmdString();
 				writeCmd.Add(groupCmds[0] + "\n\r");
 				writeCmd.Add(groupCmds[1] + "\n\r");
-				log.Info(string.Format("Prepare write command for values {0}", this.ToCmdString() + "\n\r"));
+				log.Info(string.Format("Prepare write command for values {0}", string.Join("\n\r", groupCmds) + "\n\r"));
             }
             else
             {

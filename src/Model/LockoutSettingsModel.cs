@@ -31,6 +31,7 @@ namespace Butler2.Model
 					NotifyPropertyChanged("LockoutSequence1");
 					NotifyPropertyChanged("LockoutSequence2");
 					NotifyPropertyChanged("LockoutSequence3");
+					NotifyPropertyChanged("IsIntervalEnabled");
 				}
 			}
 			
@@ -135,6 +136,7 @@ namespace Butler2.Model
 				{
 				    NotifyPropertyChanged("AlwaysOn");
 					NotifyPropertyChanged("HoldOutFor");
+					NotifyPropertyChanged("IsIntervalEnabled");
 				}
 			}
 			
@@ -157,6 +159,7 @@ namespace Butler2.Model
 				{
 				    NotifyPropertyChanged("HoldOutFor");
 					NotifyPropertyChanged("AlwaysOn");
+					NotifyPropertyChanged("IsIntervalEnabled");
 				}
 			}
 

@@ -148,7 +148,7 @@ namespace Butler2.View
         private void chkEnabled_Click(object sender, EventArgs e)
         {
             // Click fires on user clicks, not when the binding sets Checked.
-            OnGroupPagingClicked.Invoke(sender, e);
+            OnGroupPagingClicked?.Invoke(sender, e);
         }
 
         public event EventHandler OnGroupPagingClicked;

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Butler2.Exceptions;
 using Butler2.Model;
 using Xunit;
@@ -36,12 +38,24 @@ namespace Butler2.Tests
         }
 
         [Theory]
-        [InlineData(StarExin)]
-        [InlineData("EXIN,1,3,1,Front door,1,0")]
-        public void InitThenToCmdStringGivesTheSameLines(string exin)
+        [InlineData(StarExin, ":")]
+        [InlineData("EXIN,1,3,1,Front door,1,0", ".")]
+        public void InitThenToCmdStringGivesTheSameLines(string exin, string timeSeparator)
         {
             var lines = Lines(exin);
-            var result = Loaded(exin).ToCmdString();
+            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.DateTimeFormat.TimeSeparator = timeSeparator;
+            var before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = culture;
+            string[] result;
+            try
+            {
+                result = Loaded(exin).ToCmdString();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
 
             Assert.Equal(26, result.Length);
             foreach (var slot in new[] { 0, 2, 4, 5, 6, 7, 8, 9, 10, 11, 13, 14, 15, 16, 22, 23, 24, 25 })

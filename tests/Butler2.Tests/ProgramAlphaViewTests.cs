@@ -50,17 +50,22 @@ namespace Butler2.Tests
             Assert.Equal("Bar", this.model.GroupPagingModel[1].GroupName);
         }
 
-        [Fact]
-        public void TickingGroupEnabledEnablesTheRowsAndSetsPagerTo100()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TickingGroupEnabledEnablesTheRowsAndSetsPagerTo100(bool subscribed)
         {
             var view = this.Show();
             var clicks = 0;
-            view.OnGroupPagingClicked += (sender, e) => clicks++;
+            if (subscribed)
+            {
+                view.OnGroupPagingClicked += (sender, e) => clicks++;
+            }
 
             var check = Find<CheckBox>(view, "chkEnabled");
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(check, new object[] { EventArgs.Empty });
 
-            Assert.Equal(1, clicks);
+            Assert.Equal(subscribed ? 1 : 0, clicks);
             Assert.True(this.model.GroupEnabled);
             Assert.Equal(100, this.model.PagerNumber);
 
