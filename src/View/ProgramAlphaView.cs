@@ -63,9 +63,8 @@ namespace Butler2.View
         {
             if (e.KeyData != Keys.Back && e.KeyData != Keys.Delete)
             {
-                // Key value 109 is the numeric-keypad minus key. Four characters is the width of
-                // the 9999 maximum.
-                if (spinPager.Text.Length >= 4 || e.KeyValue == 109)
+                // Four characters is the width of the 9999 maximum.
+                if (spinPager.Text.Length >= 4 || e.KeyCode == Keys.Subtract)
                 {
                     e.SuppressKeyPress = true;
                     e.Handled = true;
@@ -77,7 +76,7 @@ namespace Butler2.View
         {
             if (e.KeyData != Keys.Back && e.KeyData != Keys.Delete)
             {
-                if (spinAllPage.Text.Length >= 4 || e.KeyValue == 109)
+                if (spinAllPage.Text.Length >= 4 || e.KeyCode == Keys.Subtract)
                 {
                     e.SuppressKeyPress = true;
                     e.Handled = true;
@@ -90,7 +89,7 @@ namespace Butler2.View
             if (e.KeyData != Keys.Back && e.KeyData != Keys.Delete)
             {
                 // Two characters covers the maximum of 13.
-                if (spinSystemId.Text.Length >= 2 || e.KeyValue == 109)
+                if (spinSystemId.Text.Length >= 2 || e.KeyCode == Keys.Subtract)
                 {
                     e.SuppressKeyPress = true;
                     e.Handled = true;
