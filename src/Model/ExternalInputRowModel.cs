@@ -234,7 +234,6 @@ namespace Butler2.Model
 
 		public string ToCmdString()
 		{
-			string exOp = string.Empty;
 			int enable = Enabled ? 1 : 0;
 			// A disabled STAR row is written with "no message" in place of its number.
 			string msg = enable.Equals(0) ? "no message" : Convert.ToString(PagerIntMessage) ;
@@ -243,7 +242,7 @@ namespace Butler2.Model
             // Example: an enabled STAR row with pager 3, message 12 and vibe mode value 2 gives
             // "<id>,1,3,<type>,12,<setting>,2". A text message containing a comma adds a column,
             // and Init rejects such a line.
-            exOp = string.Format("{0},{1},{2},{3},{4},{5},{6}", Identitifier, enable, PagerNo, Convert.ToInt32(PagerType), msgStr, Convert.ToInt32(ExternalSetting), vibeFlashmode);
+            string exOp = string.Format("{0},{1},{2},{3},{4},{5},{6}", Identitifier, enable, PagerNo, Convert.ToInt32(PagerType), msgStr, Convert.ToInt32(ExternalSetting), vibeFlashmode);
 			log.Info("CMD:Extenal Input model with values" + exOp);
 			return exOp;
 		}

@@ -123,10 +123,9 @@ namespace Butler2.Model
 
 		public string ToCmdString()
 		{
-			string lowBatCmd = string.Empty;
 			int enable = Enabled ? 1 : 0;
 			// Example: enabled, pager 5 and message "Low" give "<id>,1,5,Low".
-			lowBatCmd = string.Format("{0},{1},{2},{3}", Identifier, enable, pagerNo, PagerMessage);
+			string lowBatCmd = string.Format("{0},{1},{2},{3}", Identifier, enable, pagerNo, PagerMessage);
             log.Info(string.Format("CMD LowBattery model with values {0}", lowBatCmd));
 			return lowBatCmd;
 		}

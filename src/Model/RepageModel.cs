@@ -110,8 +110,7 @@ namespace Butler2.Model
 
         public string ToCmdString()
         {
-            string repageCmd = string.Empty;
-            repageCmd = String.Format("{0},{1}", this.identifier, this.RepageInterval);
+            string repageCmd = String.Format("{0},{1}", this.identifier, this.RepageInterval);
             log.Info(String.Format("CMD Repage model with values {0}", repageCmd));
             return repageCmd;
         }
